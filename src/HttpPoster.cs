@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
+using HttpPoster.Properties;
 
 namespace HttpPoster
 {
@@ -15,6 +17,12 @@ namespace HttpPoster
 
 		// 設定ファイルがなかった (初回起動)
 		private bool isFirstStart;
+
+		// 送信履歴
+		private HttpOneShotFile oneShot = new HttpOneShotFile();
+		// 編集中の変数と認証情報
+		private List<HttpReqVariable> editVariables = new List<HttpReqVariable>();
+		private HttpAuth editAuth = new HttpAuth();
 
 		public HttpPoster()
 		{
@@ -53,6 +61,234 @@ namespace HttpPoster
 						Close();
 						return;
 					}
+				}
+			}
+
+			// The item orders follow HttpClientCtrl.METHOD and HttpReqMessage.CONTENTTYPE.
+			selMethod.Items.AddRange(Enum.GetNames(typeof(HttpClientCtrl.METHOD)));
+			selContentType.Items.AddRange(HttpReqMessage.ContentTypeNames);
+			gridQuery.Columns.Add("key", Resources.IDS_TITLE_KEY);
+			gridQuery.Columns.Add("value", Resources.IDS_TITLE_VAL);
+			listVariables.Columns.Add(Resources.IDS_VAR_LIST_NAME, 80);
+			listVariables.Columns.Add(Resources.IDS_VAR_LIST_TYPE, 60);
+			listVariables.Columns.Add(Resources.IDS_VAR_LIST_INIT, 60);
+			listVariables.Columns.Add(Resources.IDS_VAR_LIST_INC, 50);
+			listVariables.Columns.Add(Resources.IDS_VAR_LIST_FORMAT, 50);
+			listVariables.Columns.Add(Resources.IDS_VAR_LIST_FILE, 100);
+			checkAuth.Text = Resources.IDS_AUTH_BASIC;
+
+			oneShot.LoadFile();
+			SetURLList();
+			SetEditor(new HttpReqMessage());
+		}
+
+		// 編集中のリクエストを取得
+		private HttpReqMessage GetEditor()
+		{
+			HttpReqMessage msg = new HttpReqMessage();
+			msg.HttpMethod = (HttpClientCtrl.METHOD)selMethod.SelectedIndex;
+			msg.HttpURL = selURL.Text;
+			foreach (DataGridViewRow row in gridQuery.Rows)
+			{
+				if (row.IsNewRow == false)
+				{
+					msg.Querys.Add(new HttpReqQuery { Key = Convert.ToString(row.Cells[0].Value), Value = Convert.ToString(row.Cells[1].Value) });
+				}
+			}
+			foreach (HttpReqVariable variable in editVariables)
+			{
+				HttpReqVariable data = new HttpReqVariable();
+				data.Copy(variable);
+				msg.Variables.Add(data);
+			}
+			msg.BodyType = (HttpReqMessage.CONTENTTYPE)selContentType.SelectedIndex;
+			msg.BodyMessage = editBody.Text;
+			msg.Auth.Copy(editAuth);
+			msg.Auth.UsedAuth = checkAuth.Checked;
+			msg.RepeatCount = (int)numRepeat.Value;
+			msg.IntervalTime = (int)numInterval.Value;
+			return msg;
+		}
+
+		/// <summary>
+		/// Shows the method, URL, queries, body, content type and auth of msg; a history entry
+		/// holds no more than these.
+		/// </summary>
+		private void SetEditor(HttpReqMessage msg)
+		{
+			selMethod.SelectedIndex = (int)msg.HttpMethod;
+			selURL.Text = msg.HttpURL;
+			gridQuery.Rows.Clear();
+			foreach (HttpReqQuery query in msg.Querys)
+			{
+				gridQuery.Rows.Add(query.Key, query.Value);
+			}
+			selContentType.SelectedIndex = (int)msg.BodyType;
+			editBody.Text = msg.BodyMessage;
+			editAuth.Copy(msg.Auth);
+			checkAuth.Checked = msg.Auth.UsedAuth;
+		}
+
+		// 履歴のURLをリストに設定
+		private void SetURLList()
+		{
+			string url = selURL.Text;
+			selURL.Items.Clear();
+			foreach (HttpReqMessage msg in oneShot.HttpReqests)
+			{
+				selURL.Items.Add(msg.HttpURL);
+			}
+			selURL.Text = url;
+		}
+
+		private void selURL_SelectionChangeCommitted(object sender, EventArgs e)
+		{
+			if (selURL.SelectedIndex >= 0)
+			{
+				SetEditor(oneShot.HttpReqests[selURL.SelectedIndex]);
+			}
+		}
+
+		private async void sendButton_Click(object sender, EventArgs e)
+		{
+			HttpReqMessage msg = GetEditor();
+			string name;
+			if (msg.InitVariables(out name) == false)
+			{
+				MessageBox.Show(string.Format(Resources.IDS_MSG_ERR02, name), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+
+			sendButton.Enabled = false;
+			await HttpClientCtrl.SendAll(msg, AddResponse);
+			sendButton.Enabled = true;
+
+			// 送信したリクエストを履歴の先頭へ
+			HttpReqMessage history = new HttpReqMessage();
+			history.Copy(msg);
+			oneShot.SetListTop(history);
+			oneShot.SaveFile();
+			SetURLList();
+		}
+
+		private void AddResponse(string text)
+		{
+			editResponse.AppendText(text + "\r\n");
+		}
+
+		private void clearButton_Click(object sender, EventArgs e)
+		{
+			if (MessageBox.Show(Resources.IDS_MSG_RESP_CLR, Resources.IDS_TITLE_RESP_CLR, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+			{
+				editResponse.Clear();
+			}
+		}
+
+		// 変数一覧の表示
+		private void SetVariableList()
+		{
+			listVariables.Items.Clear();
+			foreach (HttpReqVariable variable in editVariables)
+			{
+				listVariables.Items.Add(new ListViewItem(new string[] {
+					variable.Name, HttpReqVariable.GetDataTypeString(variable.Type), variable.InitVal,
+					variable.Increment, variable.Format, variable.FileName }));
+			}
+		}
+
+		/// <summary>
+		/// Puts variable at index, or at the end when index is -1, unless another variable has its
+		/// name.
+		/// </summary>
+		private void SetVariable(HttpReqVariable variable, int index)
+		{
+			for (int i = 0; i < editVariables.Count; i++)
+			{
+				if (i != index && editVariables[i].Name == variable.Name)
+				{
+					MessageBox.Show(string.Format(Resources.IDS_MSG_ERR01, variable.Name), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
+			}
+			if (index < 0)
+			{
+				editVariables.Add(variable);
+			}
+			else
+			{
+				editVariables[index].Copy(variable);
+			}
+			SetVariableList();
+		}
+
+		private int SelectedVariable()
+		{
+			return (listVariables.SelectedIndices.Count > 0) ? listVariables.SelectedIndices[0] : -1;
+		}
+
+		private void varAddButton_Click(object sender, EventArgs e)
+		{
+			using (EditVariableDialog dlg = new EditVariableDialog(null))
+			{
+				dlg.ShowDialog(this);
+				if (dlg.Result == DialogResult.OK)
+				{
+					SetVariable(dlg.GetResultData(), -1);
+				}
+			}
+		}
+
+		private void varEditButton_Click(object sender, EventArgs e)
+		{
+			int index = SelectedVariable();
+			if (index < 0)
+			{
+				return;
+			}
+			using (EditVariableDialog dlg = new EditVariableDialog(editVariables[index]))
+			{
+				dlg.ShowDialog(this);
+				if (dlg.Result == DialogResult.OK)
+				{
+					SetVariable(dlg.GetResultData(), index);
+				}
+			}
+		}
+
+		private void varDelButton_Click(object sender, EventArgs e)
+		{
+			int index = SelectedVariable();
+			if (index >= 0
+				&& MessageBox.Show(string.Format(Resources.IDS_MSG_DEL1, editVariables[index].Name), Resources.IDS_TITLE_DEL1, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+			{
+				editVariables.RemoveAt(index);
+				SetVariableList();
+			}
+		}
+
+		private void fileButton_Click(object sender, EventArgs e)
+		{
+			using (OpenFileDialog dlg = new OpenFileDialog())
+			{
+				dlg.Title = Resources.IDS_FILEDLG_TITLE1;
+				dlg.Filter = Resources.IDS_FILEDLG_FILTER1;
+				// The settings and history files are opened by relative names.
+				dlg.RestoreDirectory = true;
+				if (dlg.ShowDialog(this) == DialogResult.OK)
+				{
+					editBody.Text = dlg.FileName;
+				}
+			}
+		}
+
+		private void authButton_Click(object sender, EventArgs e)
+		{
+			using (AuthSettingDialog dlg = new AuthSettingDialog(editAuth))
+			{
+				dlg.ShowDialog(this);
+				if (dlg.Result == DialogResult.OK)
+				{
+					editAuth.Copy(dlg.GetResultData());
 				}
 			}
 		}

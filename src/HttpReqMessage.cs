@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 #nullable enable
 
 namespace HttpPoster
@@ -14,6 +15,15 @@ namespace HttpPoster
             JSON = 1,	// application/json
             FORM = 2,	// application/x-www-form-urlencoded
             FILE = 3,	// multipart/form-data (ファイル添付)
+        };
+
+        // CONTENTTYPE順のMIMEタイプ
+        public static readonly string[] ContentTypeNames =
+        {
+            "text/plain",
+            "application/json",
+            "application/x-www-form-urlencoded",
+            "multipart/form-data",
         };
 
         public string Title { get; set; } = string.Empty;
@@ -57,6 +67,95 @@ namespace HttpPoster
             IntervalTime = src.IntervalTime;
             RepeatCount = src.RepeatCount;
             Auth.Copy(src.Auth);
+        }
+
+        /// <summary>
+        /// Prepares the variables before the first send: the counters restart and each STRING
+        /// variable's file is read into its StringList.
+        /// </summary>
+        /// <param name="errorName">the first variable whose number is not an integer or whose
+        /// file cannot be read</param>
+        /// <returns>false when such a variable exists</returns>
+        public bool InitVariables(out string errorName)
+        {
+            foreach (HttpReqVariable variable in Variables)
+            {
+                errorName = variable.Name;
+                variable.Value = "";
+                variable.StringIndex = 0;
+                variable.StringList.Clear();
+                if (variable.Type == HttpReqVariable.DATATYPE.NUMBER)
+                {
+                    if (!TryParseNumber(variable.InitVal, out _) || !TryParseNumber(variable.Increment, out _))
+                    {
+                        return false;
+                    }
+                }
+                else if (variable.Type == HttpReqVariable.DATATYPE.STRING && variable.FileName.Length > 0)
+                {
+                    try
+                    {
+                        variable.StringList.AddRange(File.ReadAllLines(variable.FileName));
+                    }
+                    catch (Exception)
+                    {
+                        return false;
+                    }
+                }
+            }
+            errorName = "";
+            return true;
+        }
+
+        /// <summary>
+        /// Sets each variable's Value for send number count (0 for the first send).
+        /// </summary>
+        public void SetVariableValues(int count)
+        {
+            foreach (HttpReqVariable variable in Variables)
+            {
+                switch (variable.Type)
+                {
+                    case HttpReqVariable.DATATYPE.NUMBER:
+                        TryParseNumber(variable.InitVal, out long init);
+                        TryParseNumber(variable.Increment, out long inc);
+                        long val = init + inc * count;
+                        variable.Value = (variable.Format.Length > 0) ? val.ToString(variable.Format) : val.ToString();
+                        break;
+                    case HttpReqVariable.DATATYPE.STRING:
+                        // The file's lines in turn, back to the first after the last.
+                        if (variable.StringList.Count > 0)
+                        {
+                            variable.Value = variable.StringList[variable.StringIndex];
+                            variable.StringIndex = (variable.StringIndex + 1) % variable.StringList.Count;
+                        }
+                        else
+                        {
+                            variable.Value = variable.InitVal;
+                        }
+                        break;
+                    case HttpReqVariable.DATATYPE.DATETIME:
+                        variable.Value = DateTime.Now.ToString(variable.Format);
+                        break;
+                }
+            }
+        }
+
+        // {変数名}を変数の値に置き換える
+        public string ReplaceVariables(string text)
+        {
+            foreach (HttpReqVariable variable in Variables)
+            {
+                text = text.Replace("{" + variable.Name + "}", variable.Value);
+            }
+            return text;
+        }
+
+        // 数値変数の値 (空は0)
+        private static bool TryParseNumber(string text, out long val)
+        {
+            val = 0;
+            return text.Length == 0 || long.TryParse(text, out val);
         }
     }
 }
