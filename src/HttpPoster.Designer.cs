@@ -18,6 +18,9 @@ namespace HttpPoster
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HttpPoster));
 			this.menuStrip1 = new System.Windows.Forms.MenuStrip();
 			this.fileMenu = new System.Windows.Forms.ToolStripMenuItem();
+			this.openMenu = new System.Windows.Forms.ToolStripMenuItem();
+			this.saveMenu = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.exitMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.settingMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.logMenu = new System.Windows.Forms.ToolStripMenuItem();
@@ -25,6 +28,12 @@ namespace HttpPoster
 			this.helpMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.registMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.aboutMenu = new System.Windows.Forms.ToolStripMenuItem();
+			this.label4 = new System.Windows.Forms.Label();
+			this.editTitle = new System.Windows.Forms.TextBox();
+			this.listRequests = new System.Windows.Forms.ListView();
+			this.addReqButton = new System.Windows.Forms.Button();
+			this.updateReqButton = new System.Windows.Forms.Button();
+			this.deleteReqButton = new System.Windows.Forms.Button();
 			this.selMethod = new System.Windows.Forms.ComboBox();
 			this.selURL = new System.Windows.Forms.ComboBox();
 			this.sendButton = new System.Windows.Forms.Button();
@@ -69,9 +78,28 @@ namespace HttpPoster
 			// fileMenu
 			// 
 			this.fileMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.openMenu,
+			this.saveMenu,
+			this.toolStripSeparator1,
 			this.exitMenu});
 			this.fileMenu.Name = "fileMenu";
 			resources.ApplyResources(this.fileMenu, "fileMenu");
+			// 
+			// openMenu
+			// 
+			this.openMenu.Name = "openMenu";
+			resources.ApplyResources(this.openMenu, "openMenu");
+			this.openMenu.Click += new System.EventHandler(this.openMenu_Click);
+			// 
+			// saveMenu
+			// 
+			this.saveMenu.Name = "saveMenu";
+			resources.ApplyResources(this.saveMenu, "saveMenu");
+			this.saveMenu.Click += new System.EventHandler(this.saveMenu_Click);
+			// 
+			// toolStripSeparator1
+			// 
+			this.toolStripSeparator1.Name = "toolStripSeparator1";
 			// 
 			// exitMenu
 			// 
@@ -118,6 +146,48 @@ namespace HttpPoster
 			this.aboutMenu.Name = "aboutMenu";
 			resources.ApplyResources(this.aboutMenu, "aboutMenu");
 			this.aboutMenu.Click += new System.EventHandler(this.aboutMenu_Click);
+			// 
+			// label4
+			// 
+			resources.ApplyResources(this.label4, "label4");
+			this.label4.Name = "label4";
+			// 
+			// editTitle
+			// 
+			resources.ApplyResources(this.editTitle, "editTitle");
+			this.editTitle.Name = "editTitle";
+			// 
+			// listRequests
+			// 
+			this.listRequests.FullRowSelect = true;
+			this.listRequests.HideSelection = false;
+			this.listRequests.MultiSelect = false;
+			this.listRequests.UseCompatibleStateImageBehavior = false;
+			this.listRequests.View = System.Windows.Forms.View.Details;
+			resources.ApplyResources(this.listRequests, "listRequests");
+			this.listRequests.Name = "listRequests";
+			this.listRequests.SelectedIndexChanged += new System.EventHandler(this.listRequests_SelectedIndexChanged);
+			// 
+			// addReqButton
+			// 
+			resources.ApplyResources(this.addReqButton, "addReqButton");
+			this.addReqButton.Name = "addReqButton";
+			this.addReqButton.UseVisualStyleBackColor = true;
+			this.addReqButton.Click += new System.EventHandler(this.addReqButton_Click);
+			// 
+			// updateReqButton
+			// 
+			resources.ApplyResources(this.updateReqButton, "updateReqButton");
+			this.updateReqButton.Name = "updateReqButton";
+			this.updateReqButton.UseVisualStyleBackColor = true;
+			this.updateReqButton.Click += new System.EventHandler(this.updateReqButton_Click);
+			// 
+			// deleteReqButton
+			// 
+			resources.ApplyResources(this.deleteReqButton, "deleteReqButton");
+			this.deleteReqButton.Name = "deleteReqButton";
+			this.deleteReqButton.UseVisualStyleBackColor = true;
+			this.deleteReqButton.Click += new System.EventHandler(this.deleteReqButton_Click);
 			// 
 			// selMethod
 			// 
@@ -303,6 +373,12 @@ namespace HttpPoster
 			this.Controls.Add(this.sendButton);
 			this.Controls.Add(this.selURL);
 			this.Controls.Add(this.selMethod);
+			this.Controls.Add(this.deleteReqButton);
+			this.Controls.Add(this.updateReqButton);
+			this.Controls.Add(this.addReqButton);
+			this.Controls.Add(this.listRequests);
+			this.Controls.Add(this.editTitle);
+			this.Controls.Add(this.label4);
 			this.Controls.Add(this.menuStrip1);
 			this.MainMenuStrip = this.menuStrip1;
 			this.Name = "HttpPoster";
@@ -323,6 +399,15 @@ namespace HttpPoster
 		private System.Windows.Forms.MenuStrip menuStrip1;
 		private System.Windows.Forms.ToolStripMenuItem fileMenu;
 		private System.Windows.Forms.ToolStripMenuItem exitMenu;
+		private System.Windows.Forms.ToolStripMenuItem openMenu;
+		private System.Windows.Forms.ToolStripMenuItem saveMenu;
+		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+		private System.Windows.Forms.Label label4;
+		private System.Windows.Forms.TextBox editTitle;
+		private System.Windows.Forms.ListView listRequests;
+		private System.Windows.Forms.Button addReqButton;
+		private System.Windows.Forms.Button updateReqButton;
+		private System.Windows.Forms.Button deleteReqButton;
 		private System.Windows.Forms.ToolStripMenuItem settingMenu;
 		private System.Windows.Forms.ToolStripMenuItem logMenu;
 		private System.Windows.Forms.ToolStripMenuItem languageMenu;

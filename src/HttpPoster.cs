@@ -23,6 +23,8 @@ namespace HttpPoster
 		// 編集中の変数と認証情報
 		private List<HttpReqVariable> editVariables = new List<HttpReqVariable>();
 		private HttpAuth editAuth = new HttpAuth();
+		// リクエストファイル
+		private HttpRequestFile requestFile = new HttpRequestFile();
 
 		public HttpPoster()
 		{
@@ -76,6 +78,7 @@ namespace HttpPoster
 			listVariables.Columns.Add(Resources.IDS_VAR_LIST_FORMAT, 50);
 			listVariables.Columns.Add(Resources.IDS_VAR_LIST_FILE, 100);
 			checkAuth.Text = Resources.IDS_AUTH_BASIC;
+			listRequests.Columns.Add(Resources.IDS_TITLE_NAME, 200);
 
 			oneShot.LoadFile();
 			SetURLList();
@@ -86,6 +89,7 @@ namespace HttpPoster
 		private HttpReqMessage GetEditor()
 		{
 			HttpReqMessage msg = new HttpReqMessage();
+			msg.Title = editTitle.Text;
 			msg.HttpMethod = (HttpClientCtrl.METHOD)selMethod.SelectedIndex;
 			msg.HttpURL = selURL.Text;
 			foreach (DataGridViewRow row in gridQuery.Rows)
@@ -127,6 +131,24 @@ namespace HttpPoster
 			editBody.Text = msg.BodyMessage;
 			editAuth.Copy(msg.Auth);
 			checkAuth.Checked = msg.Auth.UsedAuth;
+		}
+
+		// リクエストのすべてを表示
+		private void SetRequest(HttpReqMessage msg)
+		{
+			SetEditor(msg);
+			editTitle.Text = msg.Title;
+			editVariables.Clear();
+			foreach (HttpReqVariable variable in msg.Variables)
+			{
+				HttpReqVariable data = new HttpReqVariable();
+				data.Copy(variable);
+				editVariables.Add(data);
+			}
+			SetVariableList();
+			// A value from the file outside the boxes' range is brought into it.
+			numRepeat.Value = Math.Max(numRepeat.Minimum, Math.Min(numRepeat.Maximum, msg.RepeatCount));
+			numInterval.Value = Math.Max(numInterval.Minimum, Math.Min(numInterval.Maximum, msg.IntervalTime));
 		}
 
 		// 履歴のURLをリストに設定
@@ -221,9 +243,10 @@ namespace HttpPoster
 			SetVariableList();
 		}
 
-		private int SelectedVariable()
+		// 選択中の行 (なければ-1)
+		private static int SelectedIndex(ListView list)
 		{
-			return (listVariables.SelectedIndices.Count > 0) ? listVariables.SelectedIndices[0] : -1;
+			return (list.SelectedIndices.Count > 0) ? list.SelectedIndices[0] : -1;
 		}
 
 		private void varAddButton_Click(object sender, EventArgs e)
@@ -240,7 +263,7 @@ namespace HttpPoster
 
 		private void varEditButton_Click(object sender, EventArgs e)
 		{
-			int index = SelectedVariable();
+			int index = SelectedIndex(listVariables);
 			if (index < 0)
 			{
 				return;
@@ -257,7 +280,7 @@ namespace HttpPoster
 
 		private void varDelButton_Click(object sender, EventArgs e)
 		{
-			int index = SelectedVariable();
+			int index = SelectedIndex(listVariables);
 			if (index >= 0
 				&& MessageBox.Show(string.Format(Resources.IDS_MSG_DEL1, editVariables[index].Name), Resources.IDS_TITLE_DEL1, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
 			{
@@ -333,6 +356,87 @@ namespace HttpPoster
 			using (AboutDialog dlg = new AboutDialog())
 			{
 				dlg.ShowDialog(this);
+			}
+		}
+
+		// リクエスト一覧の表示
+		private void SetRequestList()
+		{
+			listRequests.Items.Clear();
+			foreach (HttpReqMessage msg in requestFile.HttpReqests)
+			{
+				listRequests.Items.Add(msg.Title);
+			}
+		}
+
+		private void listRequests_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			int index = SelectedIndex(listRequests);
+			if (index >= 0)
+			{
+				SetRequest(requestFile.HttpReqests[index]);
+			}
+		}
+
+		private void addReqButton_Click(object sender, EventArgs e)
+		{
+			requestFile.HttpReqests.Add(GetEditor());
+			SetRequestList();
+		}
+
+		private void updateReqButton_Click(object sender, EventArgs e)
+		{
+			int index = SelectedIndex(listRequests);
+			if (index >= 0)
+			{
+				requestFile.HttpReqests[index] = GetEditor();
+				SetRequestList();
+			}
+		}
+
+		private void deleteReqButton_Click(object sender, EventArgs e)
+		{
+			int index = SelectedIndex(listRequests);
+			if (index >= 0
+				&& MessageBox.Show(string.Format(Resources.IDS_MSG_DEL1, requestFile.HttpReqests[index].Title), Resources.IDS_TITLE_DEL1, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+			{
+				requestFile.HttpReqests.RemoveAt(index);
+				SetRequestList();
+			}
+		}
+
+		private void openMenu_Click(object sender, EventArgs e)
+		{
+			using (OpenFileDialog dlg = new OpenFileDialog())
+			{
+				dlg.Filter = Resources.IDS_FILEDLG_FILTER1;
+				dlg.RestoreDirectory = true;
+				if (dlg.ShowDialog(this) == DialogResult.OK)
+				{
+					OpenRequestFile(dlg.FileName);
+				}
+			}
+		}
+
+		private void OpenRequestFile(string fileName)
+		{
+			requestFile.FileName = fileName;
+			requestFile.LoadFile();
+			SetRequestList();
+		}
+
+		private void saveMenu_Click(object sender, EventArgs e)
+		{
+			using (SaveFileDialog dlg = new SaveFileDialog())
+			{
+				dlg.Filter = Resources.IDS_FILEDLG_FILTER1;
+				dlg.RestoreDirectory = true;
+				dlg.FileName = requestFile.FileName;
+				if (dlg.ShowDialog(this) == DialogResult.OK)
+				{
+					requestFile.FileName = dlg.FileName;
+					requestFile.SaveFile();
+				}
 			}
 		}
 	}

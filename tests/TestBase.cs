@@ -51,11 +51,11 @@ namespace HttpPoster.Tests
         }
 
         /// <summary>
-        /// Runs action and closes each modal window it shows, as the window's close box does;
-        /// returns the text of each message box and the class name of each other window, a line
+        /// Runs action and ends each modal window it shows with answer (Cancel, as the window's
+        /// close box does, by default); returns the text of each message box and the class name of each other window, a line
         /// each.
         /// </summary>
-        protected static string CloseDialogs(Action action)
+        protected static string CloseDialogs(Action action, DialogResult answer = DialogResult.Cancel)
         {
             string texts = "";
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
@@ -68,7 +68,7 @@ namespace HttpPoster.Tests
                         {
                             bool box = form.GetType().Name == "MessageBoxForm";
                             texts += (box ? Field<string>(form, "msgbox_text") : form.GetType().Name) + "\n";
-                            form.Close();
+                            form.DialogResult = answer;
                             break;
                         }
                     }
