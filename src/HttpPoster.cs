@@ -99,12 +99,7 @@ namespace HttpPoster
 					msg.Querys.Add(new HttpReqQuery { Key = Convert.ToString(row.Cells[0].Value), Value = Convert.ToString(row.Cells[1].Value) });
 				}
 			}
-			foreach (HttpReqVariable variable in editVariables)
-			{
-				HttpReqVariable data = new HttpReqVariable();
-				data.Copy(variable);
-				msg.Variables.Add(data);
-			}
+			HttpReqMessage.CopyVariables(editVariables, msg.Variables);
 			msg.BodyType = (HttpReqMessage.CONTENTTYPE)selContentType.SelectedIndex;
 			msg.BodyMessage = editBody.Text;
 			msg.Auth.Copy(editAuth);
@@ -138,13 +133,7 @@ namespace HttpPoster
 		{
 			SetEditor(msg);
 			editTitle.Text = msg.Title;
-			editVariables.Clear();
-			foreach (HttpReqVariable variable in msg.Variables)
-			{
-				HttpReqVariable data = new HttpReqVariable();
-				data.Copy(variable);
-				editVariables.Add(data);
-			}
+			HttpReqMessage.CopyVariables(msg.Variables, editVariables);
 			SetVariableList();
 			// A value from the file outside the boxes' range is brought into it.
 			numRepeat.Value = Math.Max(numRepeat.Minimum, Math.Min(numRepeat.Maximum, msg.RepeatCount));

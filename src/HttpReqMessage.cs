@@ -57,16 +57,22 @@ namespace HttpPoster
             {
                 Querys.Add(new HttpReqQuery { Key = query.Key, Value = query.Value });
             }
-            Variables.Clear();
-            foreach (HttpReqVariable variable in src.Variables)
-            {
-                HttpReqVariable data = new HttpReqVariable();
-                data.Copy(variable);
-                Variables.Add(data);
-            }
+            CopyVariables(src.Variables, Variables);
             IntervalTime = src.IntervalTime;
             RepeatCount = src.RepeatCount;
             Auth.Copy(src.Auth);
+        }
+
+        // 変数リストのコピー (dstの内容は置き換える)
+        public static void CopyVariables(List<HttpReqVariable> src, List<HttpReqVariable> dst)
+        {
+            dst.Clear();
+            foreach (HttpReqVariable variable in src)
+            {
+                HttpReqVariable data = new HttpReqVariable();
+                data.Copy(variable);
+                dst.Add(data);
+            }
         }
 
         /// <summary>
