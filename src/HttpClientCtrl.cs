@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
@@ -111,11 +112,7 @@ namespace HttpPoster
                 {
                     StringBuilder sb = new StringBuilder();
                     sb.Append("HTTP/").Append(resp.Version).Append(' ').Append((int)resp.StatusCode).Append(' ').Append(resp.ReasonPhrase).Append("\r\n");
-                    foreach (var header in resp.Headers)
-                    {
-                        sb.Append(header.Key).Append(": ").Append(string.Join(", ", header.Value)).Append("\r\n");
-                    }
-                    foreach (var header in resp.Content.Headers)
+                    foreach (var header in resp.Headers.Concat(resp.Content.Headers))
                     {
                         sb.Append(header.Key).Append(": ").Append(string.Join(", ", header.Value)).Append("\r\n");
                     }
