@@ -59,7 +59,7 @@ namespace HttpPoster
 
 		private void fileSelButton_Click(object sender, EventArgs e)
 		{
-			OpenFileDialog dlg = new OpenFileDialog();
+			using OpenFileDialog dlg = new OpenFileDialog();
 			dlg.FileName = "";
 			dlg.InitialDirectory = "";
 			dlg.Filter = Resources.IDS_FILEDLG_FILTER2;

@@ -21,6 +21,13 @@ namespace HttpPoster
 
             try
             {
+                // Another running instance holds the mutex: end at once.
+                hasMt = mt.WaitOne(0, false);
+                if (!hasMt)
+                {
+                    return;
+                }
+
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 

@@ -36,7 +36,7 @@ namespace HttpPoster
 
 		private void selPathButton_Click(object sender, EventArgs e)
 		{
-            FolderBrowserDialog dlg = new FolderBrowserDialog();
+            using FolderBrowserDialog dlg = new FolderBrowserDialog();
             dlg.Description = Properties.Resources.IDS_FILEDLG_TITLE3;
             dlg.RootFolder = Environment.SpecialFolder.Desktop;
             // Starts the browser at the current text. If the user cancels, the path is left

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -16,6 +18,42 @@ namespace HttpPoster.Tests
                 Assert.True(form.Visible);
                 Assert.True(HttpPoster.AppConfig.IsTrial());
                 Assert.True(File.Exists("httpposter.ini"));
+            }
+        }
+
+        [Fact]
+        public void SecondInstanceEndsWithoutOpeningAWindow()
+        {
+            using (var held = new ManualResetEvent(false))
+            using (var release = new ManualResetEvent(false))
+            {
+                var first = new Thread(() =>
+                {
+                    using (var mutex = new Mutex(false, "BrivoDor"))
+                    {
+                        mutex.WaitOne();
+                        held.Set();
+                        release.WaitOne();
+                        mutex.ReleaseMutex();
+                    }
+                });
+                first.Start();
+                held.WaitOne();
+                bool opened = false;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        opened |= Application.OpenForms.Count > 0;
+                        Application.OpenForms[0]?.Close();
+                    };
+                    timer.Start();
+                    typeof(HttpPoster).Assembly.GetType("HttpPoster.Program")
+                        .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                }
+                release.Set();
+                first.Join();
+                Assert.False(opened);
             }
         }
 
