@@ -44,8 +44,11 @@ namespace HttpPoster.Tests
                 {
                     timer.Tick += (s, e) =>
                     {
-                        opened |= Application.OpenForms.Count > 0;
-                        Application.OpenForms[0]?.Close();
+                        if (Application.OpenForms.Count > 0)
+                        {
+                            opened = true;
+                            Application.OpenForms[0].Close();
+                        }
                     };
                     timer.Start();
                     typeof(HttpPoster).Assembly.GetType("HttpPoster.Program")
