@@ -159,9 +159,9 @@ namespace HttpPoster
                 doc.AppendChild(root);
                 foreach (HttpReqMessage d in HttpReqests)
                 {
-                    var elements = doc.CreateElement("http_req");
-                    root.AppendChild(elements);
-                    XmlHelper.SaveText(doc, elements, "url", d.HttpURL);
+                    var elem = doc.CreateElement("http_req");
+                    root.AppendChild(elem);
+                    XmlHelper.SaveText(doc, elem, "url", d.HttpURL);
                     string method;
                     switch (d.HttpMethod)
                     {
@@ -182,11 +182,11 @@ namespace HttpPoster
                             method = "POST";
                             break;
                     }
-                    XmlHelper.SaveText(doc, elements, "method", method);
-                    XmlHelper.SaveInt(doc, elements, "content_type", (int)d.BodyType);
-                    XmlHelper.SaveText(doc, elements, "content_message", d.BodyMessage);
+                    XmlHelper.SaveText(doc, elem, "method", method);
+                    XmlHelper.SaveInt(doc, elem, "content_type", (int)d.BodyType);
+                    XmlHelper.SaveText(doc, elem, "content_message", d.BodyMessage);
                     var sub = doc.CreateElement("querys");
-                    elements.AppendChild(sub);
+                    elem.AppendChild(sub);
                     foreach (HttpReqQuery q in d.Querys)
                     {
                         var xml_query = doc.CreateNode(System.Xml.XmlNodeType.Element, "query", null);
@@ -194,11 +194,11 @@ namespace HttpPoster
                         XmlHelper.SaveText(doc, xml_query, "key", q.Key);
                         XmlHelper.SaveText(doc, xml_query, "value", q.Value);
                     }
-                    XmlHelper.SaveBool(doc, elements, "auth_use", d.Auth.UsedAuth);
-                    XmlHelper.SaveInt(doc, elements, "auth_type", (int)d.Auth.AuthType);
-                    XmlHelper.SaveText(doc, elements, "auth_username", d.Auth.UserName);
+                    XmlHelper.SaveBool(doc, elem, "auth_use", d.Auth.UsedAuth);
+                    XmlHelper.SaveInt(doc, elem, "auth_type", (int)d.Auth.AuthType);
+                    XmlHelper.SaveText(doc, elem, "auth_username", d.Auth.UserName);
                     // The password is written as plain text in the settings file.
-                    XmlHelper.SaveText(doc, elements, "auth_password", d.Auth.Password);
+                    XmlHelper.SaveText(doc, elem, "auth_password", d.Auth.Password);
                 }
                 doc.Save(FileName);
             }
