@@ -414,9 +414,9 @@ namespace HttpPoster
 			return ena;
 		}
 
-		public void SetUserName(String lang)
+		public void SetUserName(String name)
 		{
-			this.userName = lang;
+			this.userName = name;
 		}
 
 		public String GetUserName()
