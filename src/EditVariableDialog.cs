@@ -50,7 +50,7 @@ namespace HttpPoster
 
 			int sel = 0;
 			// A Type outside 0 to 2 falls back to the first entry.
-			if(0 <= (int)resultVal.Type && 3 > (int)resultVal.Type)
+			if(0 <= (int)resultVal.Type && (int)HttpReqVariable.DATATYPE.NONE > (int)resultVal.Type)
 			{
 				sel = (int)resultVal.Type;
 			}

@@ -134,7 +134,7 @@ namespace HttpPoster
                     int authtype = XmlHelper.LoadInt(elem, "auth_type", 0);
                     // Only value 0 passes this range check, so any other stored auth_type keeps
                     // the default AuthType.
-                    if (0 <= authtype && authtype < 1)
+                    if (0 <= authtype && authtype < (int)HttpAuth.AUTHTYPE.NONE)
                     {
                         msg.Auth.AuthType = (HttpAuth.AUTHTYPE)authtype;
                     }

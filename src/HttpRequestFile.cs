@@ -260,7 +260,7 @@ namespace HttpPoster
                                 int data_type = XmlHelper.LoadInt(variable, "type", 0);
                                 // Only 0 to 2 (NUMBER, STRING, DATETIME) are accepted. A stored 3,
                                 // or any other value, keeps the constructor's NUMBER, not NONE.
-                                if (0 <= data_type && data_type < 3)
+                                if (0 <= data_type && data_type < (int)HttpReqVariable.DATATYPE.NONE)
                                 {
                                     par.Type = (HttpReqVariable.DATATYPE)data_type;
                                 }
@@ -278,7 +278,7 @@ namespace HttpPoster
                         int authType = XmlHelper.LoadInt(node, "auth_type", 0);
                         // Only 0 (BASIC) passes this range, so any other stored value keeps the
                         // BASIC set by the constructor.
-                        if (0 <= authType && authType < 1)
+                        if (0 <= authType && authType < (int)HttpAuth.AUTHTYPE.NONE)
                         {
                             data.Auth.AuthType = (HttpAuth.AUTHTYPE)authType;
                         }
